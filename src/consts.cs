@@ -90,6 +90,68 @@ namespace PoE_GUI
     };
 
     /// <summary>
+    /// The link opened by CPoeCommunicationInit: COMM_USB is the serial port, COMM_I2C the network
+    /// link to the board (with the USB-I2C adapter beside it).
+    /// </summary>
+    public enum COMM_TYPE
+    {
+        COMM_USB,
+        COMM_I2C
+    };
+
+    /// <summary>
+    /// The transport that packets are sent and read on; UART is 0 so that it agrees with the
+    /// default comm_type, COMM_USB.
+    /// </summary>
+    public enum PROTOCOL_TYPE
+    {
+        UART,
+        I2C
+    };
+
+    /// <summary>
+    /// How the controller is reached, from byte 3 of the keep-alive reply: 0 is USB (serial).
+    /// </summary>
+    public enum STM
+    {
+        USB,
+        IP
+    };
+
+    /// <summary>
+    /// Command byte of the keep-alive packet; it stands apart from every BCM_CMDS value.
+    /// </summary>
+    public enum PoeMsgType
+    {
+        PoE_MSG_TYPE_APP = 0x60
+    };
+
+    /// <summary>
+    /// Reply command bytes. Both differ from 0 (an all-zero reply after a failed network receive),
+    /// 0x8F and 0xAF, so each reply kind is told apart in ProcessResponse.
+    /// </summary>
+    public enum cpoe_genapi
+    {
+        BOOT_ACK = 0xA0,
+        BAD_CMD = 0x9F
+    };
+
+    /// <summary>
+    /// Results of the interface routines; I2cIntfBcmxRead takes 1 as success.
+    /// </summary>
+    public enum I2C_COMM_ERROR
+    {
+        I2C_COMM_SUCCESS = 1,
+        I2C_COMM_IO_ERROR,
+        I2C_COMM_BADCHECKSUM,
+        I2C_COMM_CHECKSUMERROR,
+        I2C_COMM_WRITEFAIL,
+        I2C_COMM_READFAIL,
+        I2C_COMM_INCOMPLETEPACKET,
+        I2C_COMM_NORESPONSE
+    };
+
+    /// <summary>
     /// Passed by ref to DAPI_ReadI2c and DAPI_WriteI2c. Data must hold 255 bytes before the call,
     /// because a fixed-length ByValArray cannot be marshalled from a shorter array.
     /// </summary>
