@@ -286,9 +286,6 @@ namespace PoE_GUI
                 serialport.DtrEnable = true;
 
                 serialport.ReadTimeout = channel_delay;
-                // Twelve bytes is the fixed packet size, so the received event fires only once a
-                // whole packet is buffered.
-                serialport.ReceivedBytesThreshold = 12;
 
                 serialport.RtsEnable = true;
                 serialport.WriteTimeout = channel_delay;

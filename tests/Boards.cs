@@ -1,0 +1,90 @@
+extern alias board;
+
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Stand = board::PoeBoard.Board;
+
+namespace PoE_GUI.Tests
+{
+    /// <summary>
+    /// The board stand-in, started once for all tests on 127.0.0.1 (IP link 8234, serial link 8235),
+    /// and the socat pseudo-terminals that join a COM port name to a serial link.
+    /// </summary>
+    static class Boards
+    {
+        static Stand shared;
+
+        public static Stand Shared
+        {
+            get
+            {
+                if (shared == null)
+                {
+                    shared = new Stand();
+                    shared.Listen(Stand.IpPort, 1);
+                    shared.Listen(Stand.SerialPort, 0);
+                }
+                return shared;
+            }
+        }
+
+        /// <summary>COM&lt;comPort&gt; in the working directory, joined to 127.0.0.1:boardPort.</summary>
+        public static Process SerialLink(int comPort, int boardPort)
+        {
+            string link = Path.Combine(Directory.GetCurrentDirectory(), "COM" + comPort);
+            File.Delete(link);
+            var socat = Process.Start(new ProcessStartInfo("socat",
+                "PTY,link=" + link + ",raw,echo=0 TCP:127.0.0.1:" + boardPort) { UseShellExecute = false });
+            for (int i = 0; i < 100 && !File.Exists(link); i++)
+                Thread.Sleep(50);
+            return socat;
+        }
+
+        public static byte[] Packet(params byte[] bytes)
+        {
+            var packet = new byte[12];
+            Array.Copy(bytes, packet, bytes.Length);
+            for (int i = 0; i < 11; i++)
+                packet[11] += packet[i];
+            return packet;
+        }
+    }
+
+    /// <summary>
+    /// A listener on address:8234 that answers every 12-byte packet with one fixed reply, for the
+    /// replies the stand-in board never gives.
+    /// </summary>
+    sealed class FixedReplyBoard : IDisposable
+    {
+        readonly TcpListener listener;
+
+        public FixedReplyBoard(string address, byte[] reply)
+        {
+            listener = new TcpListener(IPAddress.Parse(address), Stand.IpPort);
+            listener.Start();
+            new Thread(() =>
+            {
+                try
+                {
+                    using (TcpClient client = listener.AcceptTcpClient())
+                    {
+                        NetworkStream stream = client.GetStream();
+                        var request = new byte[12];
+                        while (stream.Read(request, 0, 12) > 0)
+                            stream.Write(reply, 0, 12);
+                    }
+                }
+                catch (Exception) { }
+            }) { IsBackground = true }.Start();
+        }
+
+        public void Dispose()
+        {
+            listener.Stop();
+        }
+    }
+}

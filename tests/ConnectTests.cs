@@ -1,0 +1,86 @@
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace PoE_GUI.Tests
+{
+    public class ConnectTests
+    {
+        static void ConnectOverIp(MainForm form, string address)
+        {
+            Ui.Find<RadioButton>(form, "radioButtonIp").Checked = true;
+            Ui.Find<TextBox>(form, "textBoxBoardAddress").Text = address;
+            Ui.Click(form, "buttonConnect");
+        }
+
+        [Fact]
+        public void ConnectOverIpToTheBoardShowsConnectedOverIp()
+        {
+            var unused = Boards.Shared;
+            MainForm.is59111 = false;
+            MainForm.isSTM = (int)STM.USB;
+            using (MainForm form = Ui.ShowMainForm())
+            {
+                ConnectOverIp(form, "127.0.0.1");
+
+                Assert.Equal("Connected", form.brcmio.tx.Text);
+                Assert.True(MainForm.is59111);
+                Assert.Equal((int)STM.IP, MainForm.isSTM);
+                Assert.StartsWith("A0-00-11-01-", form.brcmio.labelresp.Text);
+            }
+        }
+
+        [Fact]
+        public void ConnectOverSerialToTheBoardShowsConnectedOverUsb()
+        {
+            var unused = Boards.Shared;
+            MainForm.isSTM = (int)STM.IP;
+            using (var socat = Boards.SerialLink(7, 8235))
+            using (MainForm form = Ui.ShowMainForm())
+            {
+                Ui.Find<NumericUpDown>(form, "numericUpDownComPort").Value = 7;
+                Ui.Click(form, "buttonConnect");
+                form.brcmio.UartIntfClose();
+                socat.Kill();
+
+                Assert.Equal("Connected", form.brcmio.tx.Text);
+                Assert.Equal((int)STM.USB, MainForm.isSTM);
+                Assert.StartsWith("A0-00-11-00-", form.brcmio.labelresp.Text);
+            }
+        }
+
+        [Fact]
+        public void ReplyWithBadChecksumIsRefusedByTheReadPath()
+        {
+            byte[] reply = Boards.Packet((byte)cpoe_genapi.BOOT_ACK, 0, 0x11, 1);
+            reply[11]++;
+            using (new FixedReplyBoard("127.0.0.3", reply))
+            using (MainForm form = Ui.ShowMainForm())
+            {
+                BRCM_IO io = form.brcmio;
+                io.comm_type = (int)COMM_TYPE.COMM_I2C;
+                io.i2c_comm = (int)PROTOCOL_TYPE.I2C;
+                io.Describe("127.0.0.3");
+                Assert.True(io.CPoeCommunicationInit(1));
+                Assert.Equal((int)I2C_COMM_ERROR.I2C_COMM_SUCCESS,
+                    io.SendPacket((byte)PoeMsgType.PoE_MSG_TYPE_APP, 0, 0, 1, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF));
+                Thread.Sleep(50);
+
+                Assert.False(io.GetPacket(new byte[12]));
+            }
+        }
+
+        [Fact]
+        public void KeepAliveReplyThatIsNotRecognisedShowsNotConnected()
+        {
+            using (new FixedReplyBoard("127.0.0.3", Boards.Packet(0x55, 0, 0x11, 1)))
+            using (MainForm form = Ui.ShowMainForm())
+            {
+                ConnectOverIp(form, "127.0.0.3");
+
+                Assert.Equal("Not Connected", form.brcmio.tx.Text);
+                Assert.StartsWith("55-00-11-01-", form.brcmio.labelresp.Text);
+            }
+        }
+    }
+}
