@@ -160,12 +160,27 @@ namespace PoE_GUI
             i2c_tran.wCount = 0;
             i2c_tran.Data = new byte[255];
             // 7bit -> 8bit, i2c_addr << 1
-            Byte.Parse(Convert.ToString(i2cAddress << 1));
+            i2c_tran.bySlvDevAddr = Byte.Parse(Convert.ToString(i2cAddress << 1));
+            i2c_tran.wCount = (ushort)expecting_bytes;
+            int cnt;
 
-            nDevCnt = Marshal.AllocHGlobal(4);
-            nDevCnt = (IntPtr)devasysDevice;
+            try
+            {
+                nDevCnt = Marshal.AllocHGlobal(4);
+                nDevCnt = (IntPtr)devasysDevice;
+                cnt = usbi2cio.DAPI_ReadI2c(nDevCnt, ref i2c_tran);
 
-            Marshal.FreeHGlobal(nDevCnt);
+                // A short read count is reported as a read failure; the bytes read come back in
+                // Data through the ref.
+                if (cnt != i2c_tran.wCount)
+                {
+                    Marshal.FreeHGlobal(nDevCnt);
+                    return (int)I2C_COMM_ERROR.I2C_COMM_READFAIL;
+                }
+                Array.Copy(i2c_tran.Data, input_buffer, expecting_bytes);
+                Marshal.FreeHGlobal(nDevCnt);
+            }
+            catch { }
             GC.Collect();
 
             return (int)I2C_COMM_ERROR.I2C_COMM_SUCCESS;

@@ -26,8 +26,26 @@ namespace PoE_GUI
             this.numericUpDownI2cAddress = new System.Windows.Forms.NumericUpDown();
             this.buttonConnect = new System.Windows.Forms.Button();
             this.labelController = new System.Windows.Forms.Label();
+            this.buttonRead = new System.Windows.Forms.Button();
+            this.buttonWrite = new System.Windows.Forms.Button();
+            this.label4 = new System.Windows.Forms.Label();
+            this.comboBoxPmMode = new System.Windows.Forms.ComboBox();
+            this.label5 = new System.Windows.Forms.Label();
+            this.numericUpDownPowerSource7 = new System.Windows.Forms.NumericUpDown();
+            this.label6 = new System.Windows.Forms.Label();
+            this.numericUpDownGuardBand7 = new System.Windows.Forms.NumericUpDown();
+            this.label7 = new System.Windows.Forms.Label();
+            this.numericUpDownIlim = new System.Windows.Forms.NumericUpDown();
+            this.checkBoxPortMapEnable = new System.Windows.Forms.CheckBox();
+            this.textBoxSysInfo = new System.Windows.Forms.TextBox();
+            this.label8 = new System.Windows.Forms.Label();
+            this.textBoxRaw = new System.Windows.Forms.TextBox();
+            this.buttonRawSend = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownComPort)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownI2cAddress)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownPowerSource7)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownGuardBand7)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownIlim)).BeginInit();
             this.SuspendLayout();
             // 
             // radioButtonSerial
@@ -160,11 +178,178 @@ namespace PoE_GUI
             this.brcmio.labelresp.Size = new System.Drawing.Size(0, 13);
             this.brcmio.labelresp.TabIndex = 11;
             // 
+            // buttonRead
+            // 
+            this.buttonRead.Location = new System.Drawing.Point(12, 130);
+            this.buttonRead.Name = "buttonRead";
+            this.buttonRead.Size = new System.Drawing.Size(75, 23);
+            this.buttonRead.TabIndex = 12;
+            this.buttonRead.Text = "Read";
+            this.buttonRead.UseVisualStyleBackColor = true;
+            this.buttonRead.Click += new System.EventHandler(this.buttonRead_Click);
+            // 
+            // buttonWrite
+            // 
+            this.buttonWrite.Location = new System.Drawing.Point(95, 130);
+            this.buttonWrite.Name = "buttonWrite";
+            this.buttonWrite.Size = new System.Drawing.Size(75, 23);
+            this.buttonWrite.TabIndex = 13;
+            this.buttonWrite.Text = "Write";
+            this.buttonWrite.UseVisualStyleBackColor = true;
+            this.buttonWrite.Click += new System.EventHandler(this.buttonWrite_Click);
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.Location = new System.Drawing.Point(12, 165);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(50, 13);
+            this.label4.TabIndex = 14;
+            this.label4.Text = "PM mode";
+            // 
+            // comboBoxPmMode
+            // 
+            this.comboBoxPmMode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxPmMode.FormattingEnabled = true;
+            this.comboBoxPmMode.Items.AddRange(new object[] {
+            "0",
+            "1",
+            "2",
+            "3"});
+            this.comboBoxPmMode.Location = new System.Drawing.Point(75, 162);
+            this.comboBoxPmMode.Name = "comboBoxPmMode";
+            this.comboBoxPmMode.Size = new System.Drawing.Size(55, 21);
+            this.comboBoxPmMode.TabIndex = 15;
+            // 
+            // label5
+            // 
+            this.label5.AutoSize = true;
+            this.label5.Location = new System.Drawing.Point(145, 165);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(80, 13);
+            this.label5.TabIndex = 16;
+            this.label5.Text = "Power source 7";
+            // 
+            // numericUpDownPowerSource7
+            // 
+            this.numericUpDownPowerSource7.Location = new System.Drawing.Point(235, 162);
+            this.numericUpDownPowerSource7.Maximum = new decimal(new int[] {
+            65535,
+            0,
+            0,
+            0});
+            this.numericUpDownPowerSource7.Name = "numericUpDownPowerSource7";
+            this.numericUpDownPowerSource7.Size = new System.Drawing.Size(70, 20);
+            this.numericUpDownPowerSource7.TabIndex = 17;
+            // 
+            // label6
+            // 
+            this.label6.AutoSize = true;
+            this.label6.Location = new System.Drawing.Point(320, 165);
+            this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(70, 13);
+            this.label6.TabIndex = 18;
+            this.label6.Text = "Guard band 7";
+            // 
+            // numericUpDownGuardBand7
+            // 
+            this.numericUpDownGuardBand7.Location = new System.Drawing.Point(400, 162);
+            this.numericUpDownGuardBand7.Maximum = new decimal(new int[] {
+            65535,
+            0,
+            0,
+            0});
+            this.numericUpDownGuardBand7.Name = "numericUpDownGuardBand7";
+            this.numericUpDownGuardBand7.Size = new System.Drawing.Size(70, 20);
+            this.numericUpDownGuardBand7.TabIndex = 19;
+            // 
+            // label7
+            // 
+            this.label7.AutoSize = true;
+            this.label7.Location = new System.Drawing.Point(12, 195);
+            this.label7.Name = "label7";
+            this.label7.Size = new System.Drawing.Size(30, 13);
+            this.label7.TabIndex = 20;
+            this.label7.Text = "ILIM";
+            // 
+            // numericUpDownIlim
+            // 
+            this.numericUpDownIlim.Location = new System.Drawing.Point(75, 192);
+            this.numericUpDownIlim.Maximum = new decimal(new int[] {
+            255,
+            0,
+            0,
+            0});
+            this.numericUpDownIlim.Name = "numericUpDownIlim";
+            this.numericUpDownIlim.Size = new System.Drawing.Size(55, 20);
+            this.numericUpDownIlim.TabIndex = 21;
+            // 
+            // checkBoxPortMapEnable
+            // 
+            this.checkBoxPortMapEnable.AutoSize = true;
+            this.checkBoxPortMapEnable.Location = new System.Drawing.Point(145, 194);
+            this.checkBoxPortMapEnable.Name = "checkBoxPortMapEnable";
+            this.checkBoxPortMapEnable.Size = new System.Drawing.Size(105, 17);
+            this.checkBoxPortMapEnable.TabIndex = 22;
+            this.checkBoxPortMapEnable.Text = "Port map enable";
+            this.checkBoxPortMapEnable.UseVisualStyleBackColor = true;
+            // 
+            // textBoxSysInfo
+            // 
+            this.textBoxSysInfo.Location = new System.Drawing.Point(12, 222);
+            this.textBoxSysInfo.Multiline = true;
+            this.textBoxSysInfo.Name = "textBoxSysInfo";
+            this.textBoxSysInfo.ReadOnly = true;
+            this.textBoxSysInfo.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            this.textBoxSysInfo.Size = new System.Drawing.Size(596, 200);
+            this.textBoxSysInfo.TabIndex = 23;
+            // 
+            // label8
+            // 
+            this.label8.AutoSize = true;
+            this.label8.Location = new System.Drawing.Point(12, 437);
+            this.label8.Name = "label8";
+            this.label8.Size = new System.Drawing.Size(90, 13);
+            this.label8.TabIndex = 24;
+            this.label8.Text = "Raw packet (hex)";
+            // 
+            // textBoxRaw
+            // 
+            this.textBoxRaw.Location = new System.Drawing.Point(110, 434);
+            this.textBoxRaw.Name = "textBoxRaw";
+            this.textBoxRaw.Size = new System.Drawing.Size(400, 20);
+            this.textBoxRaw.TabIndex = 25;
+            // 
+            // buttonRawSend
+            // 
+            this.buttonRawSend.Location = new System.Drawing.Point(520, 432);
+            this.buttonRawSend.Name = "buttonRawSend";
+            this.buttonRawSend.Size = new System.Drawing.Size(88, 23);
+            this.buttonRawSend.TabIndex = 26;
+            this.buttonRawSend.Text = "Send raw";
+            this.buttonRawSend.UseVisualStyleBackColor = true;
+            this.buttonRawSend.Click += new System.EventHandler(this.buttonRawSend_Click);
+            // 
             // MainForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(620, 130);
+            this.ClientSize = new System.Drawing.Size(620, 466);
+            this.Controls.Add(this.buttonRawSend);
+            this.Controls.Add(this.textBoxRaw);
+            this.Controls.Add(this.label8);
+            this.Controls.Add(this.textBoxSysInfo);
+            this.Controls.Add(this.checkBoxPortMapEnable);
+            this.Controls.Add(this.numericUpDownIlim);
+            this.Controls.Add(this.label7);
+            this.Controls.Add(this.numericUpDownGuardBand7);
+            this.Controls.Add(this.label6);
+            this.Controls.Add(this.numericUpDownPowerSource7);
+            this.Controls.Add(this.label5);
+            this.Controls.Add(this.comboBoxPmMode);
+            this.Controls.Add(this.label4);
+            this.Controls.Add(this.buttonWrite);
+            this.Controls.Add(this.buttonRead);
             this.Controls.Add(this.brcmio.labelresp);
             this.Controls.Add(this.labelController);
             this.Controls.Add(this.brcmio.tx);
@@ -182,6 +367,9 @@ namespace PoE_GUI
             this.Text = "PoE GUI";
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownComPort)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownI2cAddress)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownPowerSource7)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownGuardBand7)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownIlim)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -196,5 +384,20 @@ namespace PoE_GUI
         private System.Windows.Forms.NumericUpDown numericUpDownI2cAddress;
         private System.Windows.Forms.Button buttonConnect;
         private System.Windows.Forms.Label labelController;
+        private System.Windows.Forms.Button buttonRead;
+        private System.Windows.Forms.Button buttonWrite;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.ComboBox comboBoxPmMode;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.NumericUpDown numericUpDownPowerSource7;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.NumericUpDown numericUpDownGuardBand7;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.NumericUpDown numericUpDownIlim;
+        private System.Windows.Forms.CheckBox checkBoxPortMapEnable;
+        private System.Windows.Forms.TextBox textBoxSysInfo;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.TextBox textBoxRaw;
+        private System.Windows.Forms.Button buttonRawSend;
     }
 }

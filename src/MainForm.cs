@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace PoE_GUI
@@ -20,6 +21,8 @@ namespace PoE_GUI
             InitializeComponent();
             brcmio.form = this;
             syscfg = new SysCfg(brcmio);
+            syscfg.pmCombo = comboBoxPmMode;
+            comboBoxPmMode.SelectedIndex = 0;
         }
 
         /// <summary>
@@ -43,6 +46,76 @@ namespace PoE_GUI
                 brcmio.tx.Text = "Not Connected";
 
             labelController.Text = "Controller: " + (is59111 ? "59111" : "other") + ", link: " + (STM)isSTM;
+        }
+
+        /// <summary>
+        /// Shows what processSysReq filled. Power sources, guard bands and power delivered are
+        /// stored byte-swapped, so ConvertPowerFormat turns them back into numbers.
+        /// </summary>
+        private void buttonRead_Click(object sender, EventArgs e)
+        {
+            if (!syscfg.processSysReq())
+            {
+                textBoxSysInfo.Text = "Read failed";
+                return;
+            }
+
+            tSysCfg config = syscfg.sysConfig;
+            string text = "Chip mode: " + syscfg.chipMode + "\r\nChip id: 0x" + syscfg.chipId.ToString("X4") +
+                "\r\nSoftware version: " + syscfg.sw_ver + "\r\nBuild id: " + syscfg.buildid +
+                "\r\nDevices: " + config.numDevices + "\r\nPort map enable: " + config.LogicalPortMapEnable +
+                "\r\nPM mode: " + config.PMmode;
+            for (int i = 0; i < 8; i++)
+            {
+                text += "\r\nPower source " + i + ": " + syscfg.ConvertPowerFormat(config.PowerSource[i]) +
+                    ", guard band " + syscfg.ConvertPowerFormat(config.GuardBand[i]);
+            }
+            text += "\r\nILIM: " + config.Ilim + "\r\nPower available: " + syscfg.PowerAvailable +
+                ", allocated: " + syscfg.PowerAllocated + ", delivered: " + syscfg.ConvertPowerFormat((ushort)syscfg.PowerDeliver) +
+                "\r\nPB status: " + syscfg.PbStatus;
+            textBoxSysInfo.Text = text;
+
+            syscfg.pmCombo.Text = config.PMmode.ToString();
+            numericUpDownPowerSource7.Value = syscfg.ConvertPowerFormat(config.PowerSource[7]);
+            numericUpDownGuardBand7.Value = syscfg.ConvertPowerFormat(config.GuardBand[7]);
+            numericUpDownIlim.Value = config.Ilim;
+            checkBoxPortMapEnable.Checked = config.LogicalPortMapEnable != 0;
+        }
+
+        /// <summary>
+        /// Stores the edited values in sysConfig in the form processSysReq stores them, then sends
+        /// them.
+        /// </summary>
+        private void buttonWrite_Click(object sender, EventArgs e)
+        {
+            syscfg.sysConfig.PMmode = Convert.ToByte(syscfg.pmCombo.Text);
+            syscfg.sysConfig.PowerSource[7] = syscfg.ConvertPowerFormat((ushort)numericUpDownPowerSource7.Value);
+            syscfg.sysConfig.GuardBand[7] = syscfg.ConvertPowerFormat((ushort)numericUpDownGuardBand7.Value);
+            syscfg.sysConfig.Ilim = (byte)numericUpDownIlim.Value;
+            syscfg.sysConfig.LogicalPortMapEnable = (byte)(checkBoxPortMapEnable.Checked ? 1 : 0);
+
+            textBoxSysInfo.Text = syscfg.SendSysConfig() ? "Written" : "Write failed";
+        }
+
+        /// <summary>
+        /// Sends the typed bytes exactly as given (no checksum is added) and reads a 12-byte reply,
+        /// which the packet label shows.
+        /// </summary>
+        private void buttonRawSend_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                byte[] packet = textBoxRaw.Text.Split(new char[] { ' ', '-', ',' }, StringSplitOptions.RemoveEmptyEntries)
+                    .Select(hex => Convert.ToByte(hex, 16)).ToArray();
+                byte[] reply = new byte[12];
+
+                if (!brcmio.SendRawPacket(packet, packet.Length) || !brcmio.GetRawPacket(reply, 12))
+                    MessageBox.Show("Raw transfer failed", "Error");
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error");
+            }
         }
     }
 }

@@ -157,8 +157,7 @@ namespace PoE_GUI
                 sysConfig.PMmode = command[2];
                 sysConfig.PowerSource[6] = ConvertPowerFormat((ushort)((command[3] << 8) + command[4]));
                 sysConfig.GuardBand[6] = ConvertPowerFormat((ushort)((command[5] << 8) + command[6]));
-                sysConfig.PowerSource[7] = 0x6F;
-                sysConfig.PowerSource[7] = (ushort)((command[7] << 8) + command[8]);
+                sysConfig.PowerSource[7] = ConvertPowerFormat((ushort)((command[7] << 8) + command[8]));
                 sysConfig.GuardBand[7] = ConvertPowerFormat((ushort)((command[9] << 8) + command[10]));
             }
             else

@@ -11,8 +11,7 @@ using Stand = board::PoeBoard.Board;
 namespace PoE_GUI.Tests
 {
     /// <summary>
-    /// The board stand-in, started once for all tests on 127.0.0.1 (IP link 8234, serial link 8235),
-    /// and the socat pseudo-terminals that join a COM port name to a serial link.
+    /// The board stand-in, started once for all tests on 127.0.0.1 (IP link 8234, serial link 8235).
     /// </summary>
     static class Boards
     {
@@ -32,18 +31,6 @@ namespace PoE_GUI.Tests
             }
         }
 
-        /// <summary>COM&lt;comPort&gt; in the working directory, joined to 127.0.0.1:boardPort.</summary>
-        public static Process SerialLink(int comPort, int boardPort)
-        {
-            string link = Path.Combine(Directory.GetCurrentDirectory(), "COM" + comPort);
-            File.Delete(link);
-            var socat = Process.Start(new ProcessStartInfo("socat",
-                "PTY,link=" + link + ",raw,echo=0 TCP:127.0.0.1:" + boardPort) { UseShellExecute = false });
-            for (int i = 0; i < 100 && !File.Exists(link); i++)
-                Thread.Sleep(50);
-            return socat;
-        }
-
         public static byte[] Packet(params byte[] bytes)
         {
             var packet = new byte[12];
@@ -51,6 +38,38 @@ namespace PoE_GUI.Tests
             for (int i = 0; i < 11; i++)
                 packet[11] += packet[i];
             return packet;
+        }
+    }
+
+    /// <summary>
+    /// A socat pseudo-terminal named COM&lt;comPort&gt; in the working directory, joined to
+    /// 127.0.0.1:boardPort; socat ends with the test.
+    /// </summary>
+    sealed class SerialLink : IDisposable
+    {
+        readonly Process socat;
+
+        public SerialLink(int comPort, int boardPort = Stand.SerialPort)
+        {
+            string link = Path.Combine(Directory.GetCurrentDirectory(), "COM" + comPort);
+            File.Delete(link);
+            socat = Process.Start(new ProcessStartInfo("socat",
+                "PTY,link=" + link + ",raw,echo=0 TCP:127.0.0.1:" + boardPort) { UseShellExecute = false });
+            for (int i = 0; i < 100 && !File.Exists(link); i++)
+                Thread.Sleep(50);
+        }
+
+        /// <summary>Stops socat, so the line stays open and nothing answers on it: the board is gone.</summary>
+        public void Freeze()
+        {
+            Process.Start("kill", "-STOP " + socat.Id).WaitForExit();
+        }
+
+        public void Dispose()
+        {
+            if (!socat.HasExited)
+                socat.Kill();
+            socat.WaitForExit();
         }
     }
 

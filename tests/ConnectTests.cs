@@ -6,13 +6,6 @@ namespace PoE_GUI.Tests
 {
     public class ConnectTests
     {
-        static void ConnectOverIp(MainForm form, string address)
-        {
-            Ui.Find<RadioButton>(form, "radioButtonIp").Checked = true;
-            Ui.Find<TextBox>(form, "textBoxBoardAddress").Text = address;
-            Ui.Click(form, "buttonConnect");
-        }
-
         [Fact]
         public void ConnectOverIpToTheBoardShowsConnectedOverIp()
         {
@@ -21,7 +14,7 @@ namespace PoE_GUI.Tests
             MainForm.isSTM = (int)STM.USB;
             using (MainForm form = Ui.ShowMainForm())
             {
-                ConnectOverIp(form, "127.0.0.1");
+                Ui.ConnectOverIp(form, "127.0.0.1");
 
                 Assert.Equal("Connected", form.brcmio.tx.Text);
                 Assert.True(MainForm.is59111);
@@ -35,13 +28,10 @@ namespace PoE_GUI.Tests
         {
             var unused = Boards.Shared;
             MainForm.isSTM = (int)STM.IP;
-            using (var socat = Boards.SerialLink(7, 8235))
+            using (new SerialLink(7))
             using (MainForm form = Ui.ShowMainForm())
             {
-                Ui.Find<NumericUpDown>(form, "numericUpDownComPort").Value = 7;
-                Ui.Click(form, "buttonConnect");
-                form.brcmio.UartIntfClose();
-                socat.Kill();
+                Ui.ConnectOverSerial(form, 7);
 
                 Assert.Equal("Connected", form.brcmio.tx.Text);
                 Assert.Equal((int)STM.USB, MainForm.isSTM);
@@ -76,7 +66,7 @@ namespace PoE_GUI.Tests
             using (new FixedReplyBoard("127.0.0.3", Boards.Packet(0x55, 0, 0x11, 1)))
             using (MainForm form = Ui.ShowMainForm())
             {
-                ConnectOverIp(form, "127.0.0.3");
+                Ui.ConnectOverIp(form, "127.0.0.3");
 
                 Assert.Equal("Not Connected", form.brcmio.tx.Text);
                 Assert.StartsWith("55-00-11-01-", form.brcmio.labelresp.Text);

@@ -5,7 +5,6 @@
 // later read returns it. One port is the board's network link (keep-alive byte 3 = 1), the other the
 // serial link (byte 3 = 0), which socat joins to a pseudo-terminal COM<n>.
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -26,8 +25,6 @@ namespace PoeBoard
         public ushort[] GuardBand = { 10, 11, 12, 13, 14, 15, 16, 17 };
         public ushort PowerAllocated = 120, PowerAvailable = 300, PowerDelivered = 95;
 
-        readonly List<IDisposable> open = new List<IDisposable>();
-
         public static void Main(string[] args)
         {
             var board = new Board();
@@ -42,7 +39,6 @@ namespace PoeBoard
         {
             var listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
-            lock (open) open.Add(listener.Server);
             Start(() =>
             {
                 while (true)
@@ -50,20 +46,9 @@ namespace PoeBoard
                     TcpClient client;
                     try { client = listener.AcceptTcpClient(); }
                     catch (Exception) { return; }
-                    lock (open) open.Add(client);
                     Start(() => Serve(client, link));
                 }
             });
-        }
-
-        /// <summary>Closes the listeners and every connection: the board is gone.</summary>
-        public void Stop()
-        {
-            lock (open)
-            {
-                foreach (IDisposable item in open) item.Dispose();
-                open.Clear();
-            }
         }
 
         static void Start(ThreadStart work)
