@@ -41,6 +41,7 @@ namespace PoE_GUI
             this.label8 = new System.Windows.Forms.Label();
             this.textBoxRaw = new System.Windows.Forms.TextBox();
             this.buttonRawSend = new System.Windows.Forms.Button();
+            this.buttonEventEditor = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownComPort)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownI2cAddress)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownPowerSource7)).BeginInit();
@@ -330,11 +331,22 @@ namespace PoE_GUI
             this.buttonRawSend.UseVisualStyleBackColor = true;
             this.buttonRawSend.Click += new System.EventHandler(this.buttonRawSend_Click);
             // 
+            // buttonEventEditor
+            // 
+            this.buttonEventEditor.Location = new System.Drawing.Point(520, 130);
+            this.buttonEventEditor.Name = "buttonEventEditor";
+            this.buttonEventEditor.Size = new System.Drawing.Size(88, 23);
+            this.buttonEventEditor.TabIndex = 27;
+            this.buttonEventEditor.Text = "Event Editor";
+            this.buttonEventEditor.UseVisualStyleBackColor = true;
+            this.buttonEventEditor.Click += new System.EventHandler(this.buttonEventEditor_Click);
+            // 
             // MainForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(620, 466);
+            this.Controls.Add(this.buttonEventEditor);
             this.Controls.Add(this.buttonRawSend);
             this.Controls.Add(this.textBoxRaw);
             this.Controls.Add(this.label8);
@@ -399,5 +411,6 @@ namespace PoE_GUI
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.TextBox textBoxRaw;
         private System.Windows.Forms.Button buttonRawSend;
+        private System.Windows.Forms.Button buttonEventEditor;
     }
 }

@@ -16,6 +16,11 @@ namespace PoE_GUI
         public BRCM_IO brcmio;
         public SysCfg syscfg;
 
+        /// <summary>
+        /// What the event editor returned last, one line per entry, handed back when it opens again.
+        /// </summary>
+        public string schedule = "", exception = "", exceptionReadable = "";
+
         public MainForm()
         {
             InitializeComponent();
@@ -116,6 +121,29 @@ namespace PoE_GUI
             {
                 MessageBox.Show(ex.Message, "Error");
             }
+        }
+
+        private void buttonEventEditor_Click(object sender, EventArgs e)
+        {
+            string[] newline = new string[] { "\r\n" };
+            Form4 editor = new Form4(this);
+
+            editor.schedule_main = schedule.Split(newline, StringSplitOptions.None);
+            editor.exception_main = exception.Split(newline, StringSplitOptions.None);
+            editor.exceptionReadable_main = exceptionReadable.Split(newline, StringSplitOptions.None);
+            editor.load();
+
+            // Only Return Schedule hands the lists back; a plain close drops the edits.
+            editor.FormClosed += (closed, args) =>
+            {
+                if (editor.loadPressed)
+                {
+                    schedule = editor.schedule;
+                    exception = editor.exception;
+                    exceptionReadable = editor.exceptionReadable;
+                }
+            };
+            editor.Show();
         }
     }
 }

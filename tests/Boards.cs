@@ -23,9 +23,10 @@ namespace PoE_GUI.Tests
             {
                 if (shared == null)
                 {
-                    shared = new Stand();
-                    shared.Listen(Stand.IpPort, 1);
-                    shared.Listen(Stand.SerialPort, 0);
+                    var board = new Stand();
+                    board.Listen(Stand.IpPort, 1);
+                    board.Listen(Stand.SerialPort, 0);
+                    shared = board;
                 }
                 return shared;
             }
