@@ -43,9 +43,7 @@ namespace PoeBoard
             {
                 while (true)
                 {
-                    TcpClient client;
-                    try { client = listener.AcceptTcpClient(); }
-                    catch (Exception) { return; }
+                    TcpClient client = listener.AcceptTcpClient();
                     Start(() => Serve(client, link));
                 }
             });
@@ -74,7 +72,6 @@ namespace PoeBoard
                 }
             }
             catch (IOException) { }
-            catch (ObjectDisposedException) { }
             finally { client.Close(); }
         }
 
