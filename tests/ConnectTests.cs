@@ -42,6 +42,8 @@ namespace PoE_GUI.Tests
         [Fact]
         public void ReplyWithBadChecksumIsRefusedByTheReadPath()
         {
+            // The board stand-in answers the USB-I2C adapter, so the send succeeds and the read is reached.
+            var unused = Boards.Shared;
             byte[] reply = Boards.Packet((byte)cpoe_genapi.BOOT_ACK, 0, 0x11, 1);
             reply[11]++;
             using (new FixedReplyBoard("127.0.0.3", reply))
@@ -63,6 +65,7 @@ namespace PoE_GUI.Tests
         [Fact]
         public void KeepAliveReplyThatIsNotRecognisedShowsNotConnected()
         {
+            var unused = Boards.Shared;
             using (new FixedReplyBoard("127.0.0.3", Boards.Packet(0x55, 0, 0x11, 1)))
             using (MainForm form = Ui.ShowMainForm())
             {

@@ -102,5 +102,20 @@ namespace PoE_GUI.Tests
                 Assert.Equal(BitConverter.ToString(board.Answer(request, 0)), form.brcmio.labelresp.Text);
             }
         }
+
+        [Fact]
+        public void RawTransferOverIpShowsTheBoardsAnswerThroughTheAdapter()
+        {
+            Stand board = Boards.Shared;
+            byte[] request = Boards.Packet((byte)BCM_CMDS.CMD_SYSTEM_STATUS, 0, 0, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF);
+            using (MainForm form = ConnectToTheBoardOverIp())
+            {
+                Ui.Find<TextBox>(form, "textBoxRaw").Text = BitConverter.ToString(request).Replace('-', ' ');
+
+                Ui.Click(form, "buttonRawSend");
+
+                Assert.Equal(BitConverter.ToString(board.Answer(request, 1)), form.brcmio.labelresp.Text);
+            }
+        }
     }
 }
