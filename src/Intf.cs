@@ -21,11 +21,13 @@ namespace PoE_GUI
 
         static string st;
         static string add = "192.168.2.107";
-        public void ethernet()
+        public bool ethernet()
         {
             // The address set by Describe replaces the default before connecting, so Describe must
             // be called first or the last described address is used again.
             add = st;
+            if (sock != null)
+                sock.Close();
             sock = socket();
             try
             {
@@ -38,13 +40,13 @@ namespace PoE_GUI
                 if (!sock.Connected)
                 {
                     // The socket is closed on a failed connect, so later Send and Receive calls on
-                    // it throw and are swallowed by their own catch blocks.
+                    // it throw and their catch blocks report the failure.
                     sock.Close();
                     throw new System.ApplicationException("Failed to connect server.");
                 }
             }
-            catch { }
-            
+            catch { return false; }
+            return true;
         }
 
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
@@ -82,7 +84,8 @@ namespace PoE_GUI
         //Routine to Initiate I2C Port
         public bool I2cIntfInit()
         {
-            ethernet();
+            if (!ethernet())
+                return (false);
             try
             {
                 // devasysDevice starts at 0, which differs from INVALID_HANDLE_VALUE, so the close
@@ -91,8 +94,10 @@ namespace PoE_GUI
                     usbi2cio.DAPI_CloseDeviceInstance((IntPtr)devasysDevice);
 
                 devasysDevice = (int)usbi2cio.DAPI_OpenDeviceInstance("UsbI2cIo", 0);
+                if ((uint)devasysDevice == INVALID_HANDLE_VALUE)
+                    return (false);
             }
-            catch { }
+            catch { return (false); }
             return true;
         }
 
@@ -108,19 +113,19 @@ namespace PoE_GUI
 
         public int I2cIntfBcmxRead(byte i2c_addr, byte[] buffer)
         {
-            int ret = 0;
+            int ret = (int)I2C_COMM_ERROR.I2C_COMM_NORESPONSE;
             try
             {
                 // The receive timeout is 10 milliseconds, so a reply must already be waiting or
                 // nearly so when this runs.
                 sock.ReceiveTimeout = 10;
-                sock.Receive(buffer, 0, 12, SocketFlags.None);
+                // Only a whole packet is success; a failed or short receive is no response, so
+                // the checksum test never runs on what the buffer held before.
+                if (sock.Receive(buffer, 0, 12, SocketFlags.None) == 12)
+                    ret = 1;
             }
             catch { }
-            // ret is forced to success, so a failed or short receive still goes on to the checksum
-            // test on whatever the buffer holds.
-            ret = 1;
-            
+
             if (ret != (int)I2C_COMM_ERROR.I2C_COMM_SUCCESS)
                 return ret;
 
@@ -167,8 +172,7 @@ namespace PoE_GUI
             try
             {
                 nDevCnt = Marshal.AllocHGlobal(4);
-                nDevCnt = (IntPtr)devasysDevice;
-                cnt = usbi2cio.DAPI_ReadI2c(nDevCnt, ref i2c_tran);
+                cnt = usbi2cio.DAPI_ReadI2c((IntPtr)devasysDevice, ref i2c_tran);
 
                 // A short read count is reported as a read failure; the bytes read come back in
                 // Data through the ref.
@@ -211,10 +215,13 @@ namespace PoE_GUI
             {
                 sock.Send(output_buffer, 0, 12, SocketFlags.None);
             }
-            catch { }
+            catch
+            {
+                return ((int)I2C_COMM_ERROR.I2C_COMM_WRITEFAIL);
+            }
 
-            // The same packet also goes out through the USB I2C adapter, and that result is the
-            // one returned, not the socket send.
+            // Once the socket send succeeds, the same packet also goes out through the USB I2C
+            // adapter, and that result is the one returned.
             return (I2cIntfRawWrite(i2cAddress, output_buffer, 12));
         }
 
@@ -244,11 +251,10 @@ namespace PoE_GUI
             try
             {
                 nDevCnt = Marshal.AllocHGlobal(4);
-                nDevCnt = (IntPtr)devasysDevice;
-                cnt = usbi2cio.DAPI_WriteI2c(nDevCnt, ref i2c_tran);
+                cnt = usbi2cio.DAPI_WriteI2c((IntPtr)devasysDevice, ref i2c_tran);
 
-                // A short write count is reported as a write failure; an exception from the
-                // adapter call is swallowed and reported as success.
+                // A short write count, or an exception from the adapter call, is reported as a
+                // write failure.
                 if (cnt != i2c_tran.wCount)
                 {
                     Marshal.FreeHGlobal(nDevCnt);
@@ -256,7 +262,10 @@ namespace PoE_GUI
                 }
                 Marshal.FreeHGlobal(nDevCnt);
             }
-            catch { }
+            catch
+            {
+                return (int)I2C_COMM_ERROR.I2C_COMM_WRITEFAIL;
+            }
             GC.Collect();
             return (int)I2C_COMM_ERROR.I2C_COMM_SUCCESS;
         }

@@ -3,8 +3,7 @@
  * I2C bus, and the board is the board stand-in on 127.0.0.1:8234 (stubs/PoeBoard): a write sends its
  * wCount data bytes there and keeps the board's 12-byte answer; a read hands the kept answer back in
  * Data. A board that does not answer is a NACK: the call returns 0.
- * The one device handle is 0: Intf frees the handle with Marshal.FreeHGlobal after each transfer,
- * which is free() under Mono, and any other value aborts the program.
+ * The one device handle is 1, a device handle and no heap block: the program must not free it.
  * Build: gcc -shared -fPIC -o stubs/libusbi2cio.so stubs/usbi2cio.c
  * Mono finds it for [DllImport("usbi2cio.dll")] on LD_LIBRARY_PATH=stubs. */
 #include <arpa/inet.h>
@@ -32,7 +31,7 @@ static int answered;
 
 void *DAPI_OpenDeviceInstance(const char *name, unsigned char instance)
 {
-    return 0;
+    return (void *)1;
 }
 
 int DAPI_CloseDeviceInstance(void *handle)

@@ -76,7 +76,7 @@ namespace PoE_GUI.Tests
 
     /// <summary>
     /// A listener on address:8234 that answers every 12-byte packet with one fixed reply, for the
-    /// replies the stand-in board never gives.
+    /// replies the stand-in board never gives; with no reply it takes the packets and stays silent.
     /// </summary>
     sealed class FixedReplyBoard : IDisposable
     {
@@ -95,7 +95,8 @@ namespace PoE_GUI.Tests
                         NetworkStream stream = client.GetStream();
                         var request = new byte[12];
                         while (stream.Read(request, 0, 12) > 0)
-                            stream.Write(reply, 0, 12);
+                            if (reply != null)
+                                stream.Write(reply, 0, 12);
                     }
                 }
                 catch (Exception) { }

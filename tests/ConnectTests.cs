@@ -1,3 +1,4 @@
+using System;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -40,25 +41,28 @@ namespace PoE_GUI.Tests
         }
 
         [Fact]
-        public void ReplyWithBadChecksumIsRefusedByTheReadPath()
+        public void ReplyWithBadChecksumOrNoReplyIsRefusedByTheReadPath()
         {
             // The board stand-in answers the USB-I2C adapter, so the send succeeds and the read is reached.
             var unused = Boards.Shared;
             byte[] reply = Boards.Packet((byte)cpoe_genapi.BOOT_ACK, 0, 0x11, 1);
-            reply[11]++;
-            using (new FixedReplyBoard("127.0.0.3", reply))
+            byte[] badChecksum = (byte[])reply.Clone();
+            badChecksum[11]++;
+            foreach (var board in new[] { Tuple.Create("127.0.0.3", badChecksum), Tuple.Create("127.0.0.4", (byte[])null) })
+            using (new FixedReplyBoard(board.Item1, board.Item2))
             using (MainForm form = Ui.ShowMainForm())
             {
                 BRCM_IO io = form.brcmio;
                 io.comm_type = (int)COMM_TYPE.COMM_I2C;
                 io.i2c_comm = (int)PROTOCOL_TYPE.I2C;
-                io.Describe("127.0.0.3");
+                io.Describe(board.Item1);
                 Assert.True(io.CPoeCommunicationInit(1));
                 Assert.Equal((int)I2C_COMM_ERROR.I2C_COMM_SUCCESS,
                     io.SendPacket((byte)PoeMsgType.PoE_MSG_TYPE_APP, 0, 0, 1, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF));
                 Thread.Sleep(50);
 
-                Assert.False(io.GetPacket(new byte[12]));
+                // The buffer still holds a good packet from before: a silent board must not pass it off as its reply.
+                Assert.False(io.GetPacket((byte[])reply.Clone()));
             }
         }
 
