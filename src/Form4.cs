@@ -278,7 +278,7 @@ namespace PoE_GUI
                     // while the raw list holds no empty strings. Every add path skips them.
                     if (item != "")
                     {
-                        if (item.Contains(textBoxAddress.Text))
+                        if (item.Split(',')[0].Trim() == textBoxAddress.Text)
                             indexToRemove.Add(index);
 
                         index++;
@@ -304,7 +304,7 @@ namespace PoE_GUI
         }
 
         /// <summary>
-        /// Matches on address by substring, then on the second comma field equal to the spinner
+        /// Matches on the address field, then on the second comma field equal to the spinner
         /// value. The port is written without padding, so "3" matches "3" but not "03".
         /// </summary>
         private void buttonRemoveByPortNum_Click(object sender, EventArgs e)
@@ -327,7 +327,7 @@ namespace PoE_GUI
 
                     if (item != "")
                     {
-                        if (item.Contains(textBoxAddress.Text))
+                        if (item.Split(',')[0].Trim() == textBoxAddress.Text)
                         {
                             string[] splitString = item.Split(',');
 
@@ -357,8 +357,8 @@ namespace PoE_GUI
         }
 
         /// <summary>
-        /// No address check is made here. The day name and address are matched as substrings
-        /// anywhere in the raw line, and no try block guards this method.
+        /// No address check is made here. The day name is matched as a substring anywhere in the
+        /// raw line, the address against the first field, and no try block guards this method.
         /// </summary>
         private void buttonRemoveByDay_Click(object sender, EventArgs e)
         {
@@ -372,7 +372,7 @@ namespace PoE_GUI
 
                 if (item != "")
                 {
-                    if (item.Contains(comboBoxDay.SelectedItem.ToString()) && item.Contains(textBoxAddress.Text))
+                    if (item.Contains(comboBoxDay.SelectedItem.ToString()) && item.Split(',')[0].Trim() == textBoxAddress.Text)
                         indexToRemove.Add(index);
 
                     index++;
@@ -409,10 +409,10 @@ namespace PoE_GUI
                         textBoxLoadFile.Text += item + "\r\n";
                     }
 
-                    textBoxLoadFile.Text.Trim();
+                    textBoxLoadFile.Text = textBoxLoadFile.Text.Trim();
 
-                    // The hidden text box splits the text at each CRLF. Any trailing blank line is
-                    // skipped again when the file is loaded.
+                    // The hidden text box splits the trimmed text at each CRLF, so the file ends
+                    // with the last event and no blank line.
                     File.WriteAllLines(sfdOpenFileDialog.FileName, textBoxLoadFile.Lines);
                 }
             }
@@ -441,6 +441,7 @@ namespace PoE_GUI
                 StreamReader sr = new StreamReader(fileName);
 
                 textBoxValidateFile.Text = sr.ReadToEnd();
+                sr.Close();
                 // Trimming drops leading and trailing blank lines, so a file holding only
                 // whitespace yields zero lines and is rejected as "Empty data".
                 textBoxValidateFile.Text = textBoxValidateFile.Text.Trim();
@@ -466,8 +467,6 @@ namespace PoE_GUI
                     // with the raw lines.
                     loadScheduleReadable();
                 }
-
-                sr.Close();
             }
             catch
             {
@@ -493,6 +492,7 @@ namespace PoE_GUI
                 StreamReader sr = new StreamReader(fileName);
 
                 textBoxValidateFile.Text = sr.ReadToEnd();
+                sr.Close();
                 textBoxValidateFile.Text = textBoxValidateFile.Text.Trim();
 
                 if(validateExceptionFormat(textBoxValidateFile.Lines))
@@ -511,10 +511,6 @@ namespace PoE_GUI
 
                     loadExceptionReadable();
                 }
-
-               
-
-                sr.Close();
             }
             catch
             {
@@ -538,7 +534,7 @@ namespace PoE_GUI
                         textBoxLoadFile.Text += item + "\r\n";
                     }
 
-                    textBoxLoadFile.Text.Trim();
+                    textBoxLoadFile.Text = textBoxLoadFile.Text.Trim();
 
                     File.WriteAllLines(sfdOpenFileDialog.FileName, textBoxLoadFile.Lines);
                 }
@@ -577,7 +573,7 @@ namespace PoE_GUI
                         return;
                     }
 
-                    string itemReadable = string.Format("On {0}, set port {1} to {2} at {3}:{4} on {5}.\r\n", address, port, state, hour, minute, day);
+                    string itemReadable = string.Format("On {0}, set port {1} to {2} at {3}:{4} on {5}.", address, port, state, hour, minute, day);
 
                     listBoxScheduleReadable.Items.Add(itemReadable);
                 }
@@ -682,6 +678,8 @@ namespace PoE_GUI
                     hour = item.Split(',')[3].Trim();
                     min = item.Split(',')[4].Trim();
                     day = item.Split(',')[5].Trim();
+                    // Numeric fields are parsed here too, so a non-numeric one is reported.
+                    Convert.ToInt32(port); Convert.ToInt32(hour); Convert.ToInt32(min);
                 }
                 catch
                 {
@@ -753,6 +751,7 @@ namespace PoE_GUI
                     min = item.Split(',')[4].Trim();
                     month = item.Split(',')[5].Trim();
                     date = item.Split(',')[6].Trim();
+                    Convert.ToInt32(port); Convert.ToInt32(hour); Convert.ToInt32(min); Convert.ToInt32(month); Convert.ToInt32(date);
                 }
                 catch
                 {
@@ -784,9 +783,9 @@ namespace PoE_GUI
                     return false;
                 }
 
-                // Each bound is checked on its own, so 2/31 passes here. Setting dateTimePicker2
-                // to such a date later would throw.
-                if(Convert.ToInt32(month) < 1 || Convert.ToInt32(month) > 12 || Convert.ToInt32(date) < 1 || Convert.ToInt32(date) > 31)
+                // The day is checked against the length of the month in the current year, the
+                // year that selecting the line gives dateTimePicker2, so 2/31 is refused here.
+                if(Convert.ToInt32(month) < 1 || Convert.ToInt32(month) > 12 || Convert.ToInt32(date) < 1 || Convert.ToInt32(date) > DateTime.DaysInMonth(DateTime.Now.Year, Convert.ToInt32(month)))
                 {
 			MessageBox.Show("Incorrect month and/or date in line " + line.ToString());
                     return false;

@@ -86,20 +86,23 @@ namespace PoE_GUI.Tests
                 AddEvent(editor, "10.0.0.1", 2, 1, 0, 8, 0);
                 AddEvent(editor, "10.0.0.2", 1, 0, 0, 8, 0);
                 AddEvent(editor, "10.0.0.1", 1, 1, 0, 9, 0);
+                // An address that 10.0.0.1 is a prefix of: no removal for 10.0.0.1 takes it.
+                AddEvent(editor, "10.0.0.10", 2, 0, 0, 8, 0);
 
                 Fill(editor, "10.0.0.1", 1, 0, 0, 0, 0);
                 Ui.Click(editor, "buttonRemoveByDay");
-                Assert.Equal(new[] { "10.0.0.1,2,Enabled,08,00,Tuesday", "10.0.0.2,1,Enabled,08,00,Monday", "10.0.0.1,1,Enabled,09,00,Tuesday" },
+                Assert.Equal(new[] { "10.0.0.1,2,Enabled,08,00,Tuesday", "10.0.0.2,1,Enabled,08,00,Monday", "10.0.0.1,1,Enabled,09,00,Tuesday", "10.0.0.10,2,Enabled,08,00,Monday" },
                     Rows(editor, "listBoxSchedule"));
 
                 Fill(editor, "10.0.0.1", 2, 0, 0, 0, 0);
                 Ui.Click(editor, "buttonRemoveByPortNum");
-                Assert.Equal(new[] { "10.0.0.2,1,Enabled,08,00,Monday", "10.0.0.1,1,Enabled,09,00,Tuesday" }, Rows(editor, "listBoxSchedule"));
+                Assert.Equal(new[] { "10.0.0.2,1,Enabled,08,00,Monday", "10.0.0.1,1,Enabled,09,00,Tuesday", "10.0.0.10,2,Enabled,08,00,Monday" }, Rows(editor, "listBoxSchedule"));
 
-                Fill(editor, "10.0.0.2", 1, 0, 0, 0, 0);
+                Fill(editor, "10.0.0.1", 1, 0, 0, 0, 0);
                 Ui.Click(editor, "buttonRemoveByAddress");
-                Assert.Equal(new[] { "10.0.0.1,1,Enabled,09,00,Tuesday" }, Rows(editor, "listBoxSchedule"));
-                Assert.Equal(new[] { "On 10.0.0.1, set port 1 to Enabled at 09:00 on Tuesday." }, Rows(editor, "listBoxScheduleReadable"));
+                Assert.Equal(new[] { "10.0.0.2,1,Enabled,08,00,Monday", "10.0.0.10,2,Enabled,08,00,Monday" }, Rows(editor, "listBoxSchedule"));
+                Assert.Equal(new[] { "On 10.0.0.2, set port 1 to Enabled at 08:00 on Monday.", "On 10.0.0.10, set port 2 to Enabled at 08:00 on Monday." },
+                    Rows(editor, "listBoxScheduleReadable"));
                 editor.Close();
             }
         }
@@ -109,7 +112,9 @@ namespace PoE_GUI.Tests
         {
             string saved = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
             string bad = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
+            string badDate = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
             File.WriteAllLines(bad, new[] { "10.0.0.1,3,Enabled,08,15,Monday", "10.0.0.1,17,Enabled,08,15,Monday" });
+            File.WriteAllLines(badDate, new[] { "10.0.0.1,3,Enabled,08,15,2,31" });
             using (MainForm form = Ui.ShowMainForm())
             using (var dialogs = new Dialogs())
             {
@@ -129,10 +134,17 @@ namespace PoE_GUI.Tests
                 Ui.Click(editor, "buttonLoadFileEvent");
                 Assert.Equal(new[] { "Port number must be from 1-16 in line 2" }, dialogs.Messages);
                 Assert.Equal(rows, Rows(editor, "listBoxSchedule"));
+
+                // The 31st of February is no date: selecting such a line would fail.
+                dialogs.FileName = badDate;
+                Ui.Click(editor, "buttonLoadFileException");
+                Assert.Equal("Incorrect month and/or date in line 1", dialogs.Messages.Last());
+                Assert.Empty(Rows(editor, "listBoxException"));
                 editor.Close();
             }
             File.Delete(saved);
             File.Delete(bad);
+            File.Delete(badDate);
         }
 
         [Fact]
