@@ -174,8 +174,8 @@ namespace PoE_GUI
                 nDevCnt = Marshal.AllocHGlobal(4);
                 cnt = usbi2cio.DAPI_ReadI2c((IntPtr)devasysDevice, ref i2c_tran);
 
-                // A short read count is reported as a read failure; the bytes read come back in
-                // Data through the ref.
+                // A short read count, or an exception from the adapter call, is reported as a read
+                // failure; the bytes read come back in Data through the ref.
                 if (cnt != i2c_tran.wCount)
                 {
                     Marshal.FreeHGlobal(nDevCnt);
@@ -184,7 +184,10 @@ namespace PoE_GUI
                 Array.Copy(i2c_tran.Data, input_buffer, expecting_bytes);
                 Marshal.FreeHGlobal(nDevCnt);
             }
-            catch { }
+            catch
+            {
+                return (int)I2C_COMM_ERROR.I2C_COMM_READFAIL;
+            }
             GC.Collect();
 
             return (int)I2C_COMM_ERROR.I2C_COMM_SUCCESS;
