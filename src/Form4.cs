@@ -394,13 +394,13 @@ namespace PoE_GUI
         /// </summary>
         private void buttonSaveFile_Click(object sender, EventArgs e)
         {
-            SaveFileDialog sfdOpenFileDialog = new SaveFileDialog();
+            SaveFileDialog sfdSaveFileDialog = new SaveFileDialog();
 
-            sfdOpenFileDialog.Filter = "Text files (*.txt)|*.txt|All files (*.*)|*.*";
+            sfdSaveFileDialog.Filter = "Text files (*.txt)|*.txt|All files (*.*)|*.*";
 
             try
             {
-                if (sfdOpenFileDialog.ShowDialog() == DialogResult.OK)
+                if (sfdSaveFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     textBoxLoadFile.Clear();
 
@@ -413,7 +413,7 @@ namespace PoE_GUI
 
                     // The hidden text box splits the trimmed text at each CRLF, so the file ends
                     // with the last event and no blank line.
-                    File.WriteAllLines(sfdOpenFileDialog.FileName, textBoxLoadFile.Lines);
+                    File.WriteAllLines(sfdSaveFileDialog.FileName, textBoxLoadFile.Lines);
                 }
             }
             catch (Exception ex)
@@ -481,11 +481,11 @@ namespace PoE_GUI
         {
             string fileName = "";
 
-            OpenFileDialog ofdOpenSchedule = new OpenFileDialog();
+            OpenFileDialog ofdOpenException = new OpenFileDialog();
 
-            ofdOpenSchedule.Filter = "Text files (*.txt)|*.txt|All files (*.*)|*.*";
-            ofdOpenSchedule.ShowDialog();
-            fileName = ofdOpenSchedule.FileName;
+            ofdOpenException.Filter = "Text files (*.txt)|*.txt|All files (*.*)|*.*";
+            ofdOpenException.ShowDialog();
+            fileName = ofdOpenException.FileName;
 
             try
             {
@@ -519,13 +519,13 @@ namespace PoE_GUI
 
         private void buttonSaveFileException_Click(object sender, EventArgs e)
         {
-            SaveFileDialog sfdOpenFileDialog = new SaveFileDialog();
+            SaveFileDialog sfdSaveFileDialog = new SaveFileDialog();
 
-            sfdOpenFileDialog.Filter = "Text files (*.txt)|*.txt|All files (*.*)|*.*";
+            sfdSaveFileDialog.Filter = "Text files (*.txt)|*.txt|All files (*.*)|*.*";
 
             try
             {
-                if (sfdOpenFileDialog.ShowDialog() == DialogResult.OK)
+                if (sfdSaveFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     textBoxLoadFile.Clear();
 
@@ -536,7 +536,7 @@ namespace PoE_GUI
 
                     textBoxLoadFile.Text = textBoxLoadFile.Text.Trim();
 
-                    File.WriteAllLines(sfdOpenFileDialog.FileName, textBoxLoadFile.Lines);
+                    File.WriteAllLines(sfdSaveFileDialog.FileName, textBoxLoadFile.Lines);
                 }
             }
             catch (Exception ex)
@@ -809,11 +809,10 @@ namespace PoE_GUI
         }
         
         /// <summary>
-        /// This handler is wired to CloseUp, not ValueChanged, so it runs once when the calendar
-        /// closes. When the box is ticked, it copies every weekly event for that weekday into the
-        /// exceptions on the chosen date.
+        /// Runs once when the calendar closes. When the box is ticked, it copies every weekly event
+        /// for that weekday into the exceptions on the chosen date.
         /// </summary>
-        private void dateTimePicker2_ValueChanged(object sender, EventArgs e)
+        private void dateTimePicker2_CloseUp(object sender, EventArgs e)
         {
             if (checkBoxLoadSchedule.Checked)
             {
@@ -830,14 +829,14 @@ namespace PoE_GUI
                         if (item.Contains(day))
                         {
                             itemReadable = item;
-                            String fakeName = string.Format("{0}/{1}, {2}", dateTimePicker2.Value.Month.ToString(), dateTimePicker2.Value.Day.ToString(), dateTimePicker2.Value.Year.ToString());
-                            itemReadable = itemReadable.Replace(day, fakeName);
+                            String dateText = string.Format("{0}/{1}, {2}", dateTimePicker2.Value.Month.ToString(), dateTimePicker2.Value.Day.ToString(), dateTimePicker2.Value.Year.ToString());
+                            itemReadable = itemReadable.Replace(day, dateText);
                             if (!listBoxExceptionReadable.Items.Contains(itemReadable))
                                 listBoxExceptionReadable.Items.Add(itemReadable);
 
                             itemSchedule = (string)listBoxSchedule.Items[count];
-                            fakeName = string.Format("{0},{1}", dateTimePicker2.Value.Month.ToString(), dateTimePicker2.Value.Day.ToString());
-                            itemSchedule = itemSchedule.Replace(day, fakeName);
+                            dateText = string.Format("{0},{1}", dateTimePicker2.Value.Month.ToString(), dateTimePicker2.Value.Day.ToString());
+                            itemSchedule = itemSchedule.Replace(day, dateText);
                             if (!listBoxException.Items.Contains(itemSchedule))
                                 listBoxException.Items.Add(itemSchedule);
                         }
@@ -1091,7 +1090,7 @@ namespace PoE_GUI
             label7.Focus();
         }
 
-        private void dateTimePicker2_ValueChanged_1(object sender, EventArgs e)
+        private void dateTimePicker2_ValueChanged(object sender, EventArgs e)
         {
             label7.Focus();
         }
