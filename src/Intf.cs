@@ -122,7 +122,7 @@ namespace PoE_GUI
                 // Only a whole packet is success; a failed or short receive is no response, so
                 // the checksum test never runs on what the buffer held before.
                 if (sock.Receive(buffer, 0, 12, SocketFlags.None) == 12)
-                    ret = 1;
+                    ret = (int)I2C_COMM_ERROR.I2C_COMM_SUCCESS;
             }
             catch { }
 

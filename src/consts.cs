@@ -137,7 +137,7 @@ namespace PoE_GUI
     };
 
     /// <summary>
-    /// Results of the interface routines; I2cIntfBcmxRead takes 1 as success.
+    /// Results of the interface routines.
     /// </summary>
     public enum I2C_COMM_ERROR
     {
