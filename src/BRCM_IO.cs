@@ -63,16 +63,16 @@ namespace PoE_GUI
             // The keep-alive is the command byte with sequence 0, first parameter 1 and the rest
             // 0xFF; the reply decides both the connection state and the controller type.
             if (CPoeCommandSendRecieve((byte)PoeMsgType.PoE_MSG_TYPE_APP,
-                                        (byte)0x00,
-                                        (byte)0x00,
-                                        (byte)0x01,
-                                        (byte)0xFF,
-                                        (byte)0xFF,
-                                        (byte)0xFF,
-                                        (byte)0xFF,
-                                        (byte)0xFF,
-                                        (byte)0xFF,
-                                        (byte)0xFF, input) == true)
+                                        0x00,
+                                        0x00,
+                                        0x01,
+                                        0xFF,
+                                        0xFF,
+                                        0xFF,
+                                        0xFF,
+                                        0xFF,
+                                        0xFF,
+                                        0xFF, input) == true)
             {
                 if (ProcessResponse(input) == true)
                 {
@@ -100,7 +100,7 @@ namespace PoE_GUI
         {
             int i = 0;
             int ret;
-            byte checksum = (byte)0x00;
+            byte checksum = 0x00;
 
             // Every send is refused until CPoeCommunicationInit or a successful KeepAlive has set
             // comm_active.
@@ -122,16 +122,16 @@ namespace PoE_GUI
             output_buffer[0x09] = param8;
             output_buffer[0x0A] = param9;
 
-            checksum = (byte)0x00;
+            checksum = 0x00;
 
             // Same 11-byte wrapping sum the interface layer writes into byte 11, so the packet
             // carries a valid checksum whichever path sends it.
             for (i = 0; i < 11; i++)
             {
-                checksum = (byte)(checksum + (byte)output_buffer[i]);
+                checksum = (byte)(checksum + output_buffer[i]);
             }
 
-            output_buffer[0x0B] = (byte)(checksum);
+            output_buffer[0x0B] = checksum;
 
             // Transport is picked by i2c_comm, not comm_type, so the two must agree or the packet
             // goes to a channel that was never opened.

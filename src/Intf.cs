@@ -165,7 +165,7 @@ namespace PoE_GUI
             i2c_tran.wCount = 0;
             i2c_tran.Data = new byte[255];
             // 7bit -> 8bit, i2c_addr << 1
-            i2c_tran.bySlvDevAddr = Byte.Parse(Convert.ToString(i2cAddress << 1));
+            i2c_tran.bySlvDevAddr = (byte)(i2cAddress << 1);
             i2c_tran.wCount = (ushort)expecting_bytes;
             int cnt;
 
@@ -421,7 +421,6 @@ namespace PoE_GUI
         public int UartIntfBcmxRead(byte[] buffer)
         {
             int i;
-            int ret;
             int len;
             byte tx_checksum;
 
@@ -451,7 +450,7 @@ namespace PoE_GUI
             }
 
             // A length of zero is treated as no response.
-            if (Convert.ToBoolean(len))
+            if (len != 0)
             {
                 if (len != 12)
                 {
@@ -461,9 +460,9 @@ namespace PoE_GUI
                 else
                 {
                     tx_checksum = 0x00;
-                    for (ret = 0; ret < 11; ret++)
+                    for (i = 0; i < 11; i++)
                     {
-                        tx_checksum = (byte)(tx_checksum + (byte)buffer[ret]);
+                        tx_checksum = (byte)(tx_checksum + buffer[i]);
 
                     }
 
