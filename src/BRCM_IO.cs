@@ -188,7 +188,6 @@ namespace PoE_GUI
         // To Process the Response.
         public bool ProcessResponse(byte[] buffer)
         {
-            string ss;
             bool go=false;
 
             switch (buffer[0])
@@ -197,8 +196,7 @@ namespace PoE_GUI
                 // live link; only the label text differs.
                 case (int)cpoe_genapi.BOOT_ACK:
                     {
-                        ss = "Connected";
-                        tx.Text = ss;
+                        tx.Text = "Connected";
                         updatelabelrespText(BitConverter.ToString(buffer, 0, 12));
                         go = true;
                         break;
@@ -207,16 +205,14 @@ namespace PoE_GUI
                 case (int)cpoe_genapi.BAD_CMD:
                 case 0xAF:
                     {
-                        ss = "Bootrom";
                         updatelabelrespText(BitConverter.ToString(buffer, 0, 12));
-                        tx.Text = ss;
+                        tx.Text = "Bootrom";
                         go = true;
                         break;
                     }
                 default:
                     {
-                        ss = "Not Connected";
-                        tx.Text = ss;
+                        tx.Text = "Not Connected";
                         go = false;
                         break;
                     }

@@ -19,13 +19,13 @@ namespace PoE_GUI
 
         uint INVALID_HANDLE_VALUE = 0xFFFFFFFF;
 
-        static string st;
-        static string add = "192.168.2.107";
+        static string describedAddress;
+        static string boardAddress = "192.168.2.107";
         public bool ethernet()
         {
             // The address set by Describe replaces the default before connecting, so Describe must
             // be called first or the last described address is used again.
-            add = st;
+            boardAddress = describedAddress;
             if (sock != null)
                 sock.Close();
             sock = socket();
@@ -33,7 +33,7 @@ namespace PoE_GUI
             {
                 // The connect is started asynchronously so the wait below can bound it; port 8234
                 // is fixed.
-                IAsyncResult asyncResult = sock.BeginConnect(IPAddress.Parse(add), 8234, null, null);
+                IAsyncResult asyncResult = sock.BeginConnect(IPAddress.Parse(boardAddress), 8234, null, null);
                 // Waits at most connectTimeOut milliseconds (10000, ten seconds); Connected is
                 // checked afterwards because the wait may end without a connection.
                 asyncResult.AsyncWaitHandle.WaitOne(connectTimeOut, true);
@@ -60,7 +60,7 @@ namespace PoE_GUI
 
         public void Describe(string s)
         {
-            st = s;
+            describedAddress = s;
         }
 
         #region COMMINIT
