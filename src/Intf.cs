@@ -1,7 +1,6 @@
 using System;
 
 using DevasysHid;
-using System.Runtime.InteropServices;
 
 using System.Windows.Forms;
 using System.Net;
@@ -156,7 +155,6 @@ namespace PoE_GUI
         public int I2cIntfRawRead(byte i2cAddress, byte[] input_buffer, uint expecting_bytes)
         {
 
-            IntPtr nDevCnt;
             I2C_TRANS i2c_tran;
 
             i2c_tran.byTransType = 0;
@@ -171,18 +169,15 @@ namespace PoE_GUI
 
             try
             {
-                nDevCnt = Marshal.AllocHGlobal(4);
                 cnt = usbi2cio.DAPI_ReadI2c((IntPtr)devasysDevice, ref i2c_tran);
 
                 // A short read count, or an exception from the adapter call, is reported as a read
                 // failure; the bytes read come back in Data through the ref.
                 if (cnt != i2c_tran.wCount)
                 {
-                    Marshal.FreeHGlobal(nDevCnt);
                     return (int)I2C_COMM_ERROR.I2C_COMM_READFAIL;
                 }
                 Array.Copy(i2c_tran.Data, input_buffer, expecting_bytes);
-                Marshal.FreeHGlobal(nDevCnt);
             }
             catch
             {
@@ -231,7 +226,6 @@ namespace PoE_GUI
         public int I2cIntfRawWrite(byte i2cAddress, byte[] output_buffer, int buff_len)
         {
             int i = 0;
-            System.IntPtr nDevCnt;
 
             I2C_TRANS i2c_tran = new I2C_TRANS();
 
@@ -253,17 +247,14 @@ namespace PoE_GUI
 
             try
             {
-                nDevCnt = Marshal.AllocHGlobal(4);
                 cnt = usbi2cio.DAPI_WriteI2c((IntPtr)devasysDevice, ref i2c_tran);
 
                 // A short write count, or an exception from the adapter call, is reported as a
                 // write failure.
                 if (cnt != i2c_tran.wCount)
                 {
-                    Marshal.FreeHGlobal(nDevCnt);
                     return (int)I2C_COMM_ERROR.I2C_COMM_WRITEFAIL;
                 }
-                Marshal.FreeHGlobal(nDevCnt);
             }
             catch
             {
